@@ -1,5 +1,4 @@
 using System;
-using LoanHelper.LoanService;
 
 namespace LoanHelper.LoanService.Example
 {

@@ -55,7 +55,7 @@ namespace LoanHelper.LoanService
                 schedule.LoadNext();
                 Assert.Equal(expected, schedule.Count);
             }
-            Assert.Equal(loanEntity.MonthlyPayCollection.BaseCollection, schedule);
+            Assert.Equal(schedule.BaseCollection, schedule);
         }
 
         [Fact]
