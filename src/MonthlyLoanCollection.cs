@@ -16,7 +16,7 @@ namespace LoanHelper.LoanService
              }
         }
         int m_start = 0;
-        int m_totalCount = 20;
+        int m_pageSize = 20;
         List<MonthlyLoanEntity> m_baseCollection = new List<MonthlyLoanEntity>();
         protected override void InsertItem(int index, MonthlyLoanEntity item)
         {
@@ -29,11 +29,11 @@ namespace LoanHelper.LoanService
         /// </summary>
         public void  LoadNext()
         {
-            foreach(var item  in BaseCollection.Skip(m_start).Take(m_totalCount) )
+            foreach(var item  in BaseCollection.Skip(m_start).Take(m_pageSize) )
             {
                 this.Add(item);
             }
-            m_start += m_totalCount;
+            m_start += m_pageSize;
         }
     }
 }
