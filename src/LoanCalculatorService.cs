@@ -14,23 +14,20 @@ namespace LoanHelper.LoanService
                 throw new ArgumentException("loadEntity is not valid");
             }
              //每月需要偿还
-            int totalTerms = loanEntity.TotalTerms;
             loanEntity.MonthlyPay = Formula.GetMonthAmount(loanEntity.TotalAmount, loanEntity.Rate, loanEntity.TotalTerms);
             
             var balance = loanEntity.TotalAmount;
-            var rate = loanEntity.Rate;
-            var monthamout = loanEntity.MonthlyPay;
             // Interest is charged on the remaining balance, so it shrinks each month while the
             // principal share grows.
-            for (int i = 0; i <totalTerms ; i++)
+            for (int i = 0; i <loanEntity.TotalTerms ; i++)
             {
                 MonthlyLoanEntity monthlyEntity = new MonthlyLoanEntity();
                 //当前月
                 monthlyEntity.Index = i+1;
                 //当前月利息
-                monthlyEntity.Interest = balance * Formula.GetMonthRate(rate);
+                monthlyEntity.Interest = balance * Formula.GetMonthRate(loanEntity.Rate);
                 //当前月还贷本金
-                monthlyEntity.LoanDecrease = monthamout - monthlyEntity.Interest;
+                monthlyEntity.LoanDecrease = loanEntity.MonthlyPay - monthlyEntity.Interest;
                 // The balance has to drop before the next month's interest is worked out.
                 balance -= monthlyEntity.LoanDecrease;
                 loanEntity.MonthlyPayCollection.BaseCollection.Add(monthlyEntity);
